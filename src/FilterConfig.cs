@@ -1,0 +1,14 @@
+using System.Web;
+using System.Web.Mvc;
+
+namespace projEAD
+{
+    public class FilterConfig
+    {
+        public static void RegisterGlobalFilters(GlobalFilterCollection filters)
+        {
+            // Unhandled action exceptions render the shared Error view when custom errors are on.
+            filters.Add(new HandleErrorAttribute());
+        }
+    }
+}

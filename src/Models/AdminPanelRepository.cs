@@ -1,0 +1,17 @@
+using System;
+using System.Linq;
+
+namespace projEAD.Models
+{
+    public class AdminPanelRepository : IAdminRepo
+    {
+        public AdminPanel adminSignin(String un, String pas)
+        {
+            Database1Entities3 d = new Database1Entities3();
+            AdminPanel a;
+            a = d.AdminPanels.FirstOrDefault(x => x.UserName == un && x.Password == pas);
+
+            return a;
+        }
+    }
+}
