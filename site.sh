@@ -1,15 +1,26 @@
 #!/usr/bin/env bash
-# The site's commands: build, start, stop, test (build, start, run the tests, stop).
+# The site's commands: build, db (set up PostgreSQL), start, stop, test (build, start, run the tests, stop).
 set -euo pipefail
 cd "$(dirname "$0")"
 root=$PWD
 
 build() { dotnet build src/projEAD.csproj -nologo -v q; }
 
+# Starts PostgreSQL and creates the role, the database and the tables when they are missing.
+db() {
+    pg_lsclusters -h | grep -q online || service postgresql start
+    local sql="psql -qtA -d postgres -c"
+    [ "$(su postgres -c "$sql \"SELECT 1 FROM pg_roles WHERE rolname = 'projead'\"")" = 1 ] ||
+        su postgres -c "$sql \"CREATE ROLE projead LOGIN PASSWORD 'projead'\""
+    [ "$(su postgres -c "$sql \"SELECT 1 FROM pg_database WHERE datname = 'projead'\"")" = 1 ] ||
+        su postgres -c "$sql \"CREATE DATABASE projead OWNER projead\""
+    PGOPTIONS="-c client_min_messages=warning" PGPASSWORD=projead psql -q -h 127.0.0.1 -U projead -d projead -f src/App_Data/schema.sql
+}
+
 start() {
     mkdir -p .run
     stop
-    MONO_IOMAP=all nohup fastcgi-mono-server4 /applications=/:"$root/src" /socket=tcp:127.0.0.1:9000 \
+    nohup fastcgi-mono-server4 /applications=/:"$root/src" /socket=tcp:127.0.0.1:9000 \
         > .run/mono.log 2>&1 & echo $! > .run/mono.pid
     nginx -p "$root/" -c "$root/nginx.conf"
     for _ in $(seq 120); do
@@ -27,8 +38,9 @@ stop() {
 
 case "${1:-}" in
     build) build ;;
-    start) build && start ;;
+    db) db ;;
+    start) build && db && start ;;
     stop) stop ;;
-    test) build && start && trap stop EXIT && dotnet test tests/tests.csproj -nologo ;;
-    *) echo "usage: $0 build|start|stop|test" >&2; exit 2 ;;
+    test) build && db && start && trap stop EXIT && dotnet test tests/tests.csproj -nologo ;;
+    *) echo "usage: $0 build|db|start|stop|test" >&2; exit 2 ;;
 esac

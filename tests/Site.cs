@@ -1,11 +1,17 @@
+using System;
 using System.Net;
 using System.Net.Http;
+using Npgsql;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace projEAD.Tests
 {
     /// <summary>A visitor of the running site (site.sh start): keeps its cookies, follows no redirect.</summary>
     public class Visitor
     {
+        public static readonly string WebRoot = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppContext.BaseDirectory, "../../../../src"));
+
         public readonly HttpClient Http = new HttpClient(
             new HttpClientHandler { AllowAutoRedirect = false, CookieContainer = new CookieContainer() })
         { BaseAddress = new System.Uri("http://127.0.0.1:8080/") };
@@ -16,5 +22,27 @@ namespace projEAD.Tests
 
         public string RedirectOf(HttpResponseMessage r) =>
             r.StatusCode == HttpStatusCode.Found ? r.Headers.Location.OriginalString : "no redirect: " + r.StatusCode;
+
+        public HttpResponseMessage Post(string path, HttpContent content) => Http.PostAsync(path, content).Result;
+    }
+
+    /// <summary>The site's PostgreSQL database (site.sh db).</summary>
+    public static class Db
+    {
+        static readonly Random random = new Random();
+
+        /// <summary>A dress code that no earlier run used.</summary>
+        public static int NewCode() => 100000 + random.Next(int.MaxValue - 100000);
+
+        public static object Scalar(string sql, params object[] values)
+        {
+            using (var connection = new NpgsqlConnection("Host=127.0.0.1;Database=projead;Username=projead;Password=projead"))
+            {
+                connection.Open();
+                var command = new NpgsqlCommand(sql, connection);
+                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("p" + i, values[i]);
+                return command.ExecuteScalar();
+            }
+        }
     }
 }
