@@ -6,13 +6,7 @@ namespace projEAD.Tests
 {
     public class AdminTests
     {
-        static string SignIn(string password)
-        {
-            var v = new Visitor();
-            return v.RedirectOf(v.Post("Admin/login", new FormUrlEncodedContent(new[] {
-                new System.Collections.Generic.KeyValuePair<string, string>("userName", "test-admin"),
-                new System.Collections.Generic.KeyValuePair<string, string>("password", password) })));
-        }
+        static string SignIn(string password) => new Visitor().PostForm("Admin/login", "userName", "test-admin", "password", password);
 
         [Fact]
         public void SignInWithRightPasswordGoesOnToAddDress()

@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Linq;
 using System.Net.Http;
 using Npgsql;
 
@@ -24,6 +25,10 @@ namespace projEAD.Tests
             r.StatusCode == HttpStatusCode.Found ? r.Headers.Location.OriginalString : "no redirect: " + r.StatusCode;
 
         public HttpResponseMessage Post(string path, HttpContent content) => Http.PostAsync(path, content).Result;
+
+        /// <summary>Posts a form of names and values, given in turn.</summary>
+        public string PostForm(string path, params string[] fields) => RedirectOf(Post(path, new FormUrlEncodedContent(
+            Enumerable.Range(0, fields.Length / 2).ToDictionary(i => fields[2 * i], i => fields[2 * i + 1]))));
     }
 
     /// <summary>The site's PostgreSQL database (site.sh db).</summary>
