@@ -41,6 +41,6 @@ case "${1:-}" in
     db) db ;;
     start) build && db && start ;;
     stop) stop ;;
-    test) build && db && start && trap stop EXIT && dotnet test tests/tests.csproj -nologo ;;
+    test) build && db && trap stop EXIT && start && dotnet test tests/tests.csproj -nologo ;;
     *) echo "usage: $0 build|db|start|stop|test" >&2; exit 2 ;;
 esac

@@ -13,7 +13,7 @@ namespace Npgsql.Legacy
 {
     sealed class EdmSchemas : Assembly
     {
-        const string Ado = "http://schemas.microsoft.com/ado/";
+        const string Ado = "http://schemas.microsoft.com/ado/", Prefix = "System.Data.Resources.", Suffix = ".xsd";
 
         static readonly Dictionary<string, string[]> Documents = new Dictionary<string, string[]>
         {
@@ -27,14 +27,14 @@ namespace Npgsql.Legacy
         {
             var schemas = new EdmSchemas();
             AppDomain.CurrentDomain.ResourceResolve += (s, e) =>
-                e.Name.StartsWith("System.Data.Resources.") && e.Name.EndsWith(".xsd") ? schemas : null;
+                e.Name.StartsWith(Prefix) && e.Name.EndsWith(Suffix) ? schemas : null;
         }
 
         public override Stream GetManifestResourceStream(string name)
         {
             string[] document;
             string xsd = "<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema'";
-            if (Documents.TryGetValue(name.Substring(22, name.Length - 26), out document))
+            if (Documents.TryGetValue(name.Substring(Prefix.Length, name.Length - Prefix.Length - Suffix.Length), out document))
             {
                 xsd += " targetNamespace='" + document[0] + "'><xs:element name='" + document[1] + "'><xs:complexType><xs:sequence>"
                     + "<xs:any processContents='skip' minOccurs='0' maxOccurs='unbounded' /></xs:sequence>"

@@ -15,7 +15,7 @@ namespace projEAD.Tests
 
         public readonly HttpClient Http = new HttpClient(
             new HttpClientHandler { AllowAutoRedirect = false, CookieContainer = new CookieContainer() })
-        { BaseAddress = new System.Uri("http://127.0.0.1:8080/") };
+        { BaseAddress = new Uri("http://127.0.0.1:8080/") };
 
         public HttpResponseMessage Get(string path) => Http.GetAsync(path).Result;
 
@@ -36,7 +36,7 @@ namespace projEAD.Tests
     {
         static readonly Random random = new Random();
 
-        /// <summary>A dress code that no earlier run used.</summary>
+        /// <summary>A random dress code, unlikely to be taken by rows of earlier runs.</summary>
         public static int NewCode() => 100000 + random.Next(int.MaxValue - 100000);
 
         public static object Scalar(string sql, params object[] values)
