@@ -39,6 +39,11 @@ namespace projEAD.Tests
             Assert.Equal(1L, Db.Scalar("SELECT count(*) FROM \"Cart\" WHERE \"ProId\" = @p0", code.ToString()));
             Assert.DoesNotContain(SignInLine, v.Page("Home/Index3"));
             Assert.Contains("Dress " + code + "</li>", v.Page("Home/viewCart"));
+
+            var other = SignedUp(out name);
+            other.PostForm("Home/save1", "u", name, "p", "pw");
+            Assert.Equal("/Home/Index3", other.RedirectOf(other.Get("Home/viewCart")));
+            Assert.Equal("/Home/Index3", new Visitor().RedirectOf(new Visitor().Get("Home/viewCart")));
         }
 
         [Fact]
@@ -49,21 +54,6 @@ namespace projEAD.Tests
             Assert.Equal("/Home/Index4", v.RedirectOf(v.Get("Home/cartsave4/" + code)));
             Assert.Equal(0L, Db.Scalar("SELECT count(*) FROM \"Cart\" WHERE \"ProId\" = @p0", code.ToString()));
             Assert.Contains(SignInLine, v.Page("Home/Index4"));
-        }
-
-        [Fact]
-        public void EmptyCartSendsVisitorToWalima()
-        {
-            var kept = Db.Scalar("WITH d AS (DELETE FROM \"Cart\" RETURNING *) SELECT coalesce(json_agg(d), '[]')::text FROM d");
-            try
-            {
-                var v = new Visitor();
-                Assert.Equal("/Home/Index3", v.RedirectOf(v.Get("Home/viewCart")));
-            }
-            finally
-            {
-                Db.Scalar("INSERT INTO \"Cart\" SELECT * FROM json_populate_recordset(NULL::\"Cart\", @p0::json)", kept);
-            }
         }
 
         [Fact]

@@ -21,11 +21,19 @@ namespace projEAD.Controllers
         }
         public ActionResult Index1()
         {
+            if (Session["admin"] == null)
+            {
+                return RedirectToAction("Index");
+            }
             return View();
         }
         [HttpPost]
         public RedirectToRouteResult save(Dress d1)
         {
+            if (Session["admin"] == null)
+            {
+                return RedirectToAction("Index");
+            }
             try
             {
                 HttpPostedFileBase file = Request.Files[0];
@@ -47,7 +55,8 @@ namespace projEAD.Controllers
             }
             catch
             {
-                return RedirectToAction("Index");
+                TempData["error"] = "The dress was not saved.";
+                return RedirectToAction("Index1");
             }
         }
 
@@ -61,7 +70,7 @@ namespace projEAD.Controllers
 
             if (x != null)
             {
-
+                Session["admin"] = x.UserName;
                 return RedirectToAction("../Admin/Index1");
                 
             }

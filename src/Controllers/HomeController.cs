@@ -72,7 +72,7 @@ namespace projEAD.Controllers
             List<Customer> x = icr.custSignin(un, pass);
             if (x.Count != 0)
             {
-                Session["login"] = "true";
+                Session["login"] = x[0].Id;
                 return RedirectToAction("../Home/Index");
             }
             return RedirectToAction("../Home/Index5");
@@ -80,6 +80,7 @@ namespace projEAD.Controllers
         public RedirectToRouteResult logout()
         {
             Session["login"] = null;
+            Session["admin"] = null;
             return RedirectToAction("../Home/Index");
         }
 
@@ -95,6 +96,7 @@ namespace projEAD.Controllers
             Cart c = new Cart();
             c.ProId = Id;
             c.Id = Convert.ToInt32(Session["Price"]);
+            c.CustomerId = (int?)Session["login"];
             d.Carts.AddObject(c);
             d.SaveChanges();
             return RedirectToAction("../Home/Index2");
@@ -104,7 +106,9 @@ namespace projEAD.Controllers
         public ActionResult viewCart()
         {
             Database1Entities3 d = new Database1Entities3();
+            int? customer = (int?)Session["login"];
             var x = from y in d.Carts
+                    where y.CustomerId == customer
                     select y;
             List<Cart> c = x.ToList();
             if (c.Count > 0)
@@ -130,6 +134,7 @@ namespace projEAD.Controllers
             Cart c = new Cart();
             c.ProId = Id;
             c.Id = Convert.ToInt32(Session["Price"]);
+            c.CustomerId = (int?)Session["login"];
             d.Carts.AddObject(c);
             d.SaveChanges();
             return RedirectToAction("../Home/Index3");
@@ -147,6 +152,7 @@ namespace projEAD.Controllers
             Cart c = new Cart();
             c.ProId = Id;
             c.Id = Convert.ToInt32(Session["Price"]);
+            c.CustomerId = (int?)Session["login"];
             d.Carts.AddObject(c);
             d.SaveChanges();
             return RedirectToAction("../Home/Index4");

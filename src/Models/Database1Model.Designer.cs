@@ -118,6 +118,23 @@ namespace projEAD.Models
     			ReportPropertyChanged("ProId");
     		}
     	}
+    
+    	private Nullable<global::System.Int32> _CustomerId;
+    	[EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+    	[DataMember()]
+    	public Nullable<global::System.Int32> CustomerId
+    	{
+    		get
+    		{
+    			return _CustomerId;
+    		}
+    		set
+    		{
+    			ReportPropertyChanging("CustomerId");
+    			_CustomerId = StructuralObject.SetValidValue(value, "CustomerId");
+    			ReportPropertyChanged("CustomerId");
+    		}
+    	}
     }
     
     [Serializable()]
