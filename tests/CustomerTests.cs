@@ -43,7 +43,8 @@ namespace projEAD.Tests
             var other = SignedUp(out name);
             other.PostForm("Home/save1", "u", name, "p", "pw");
             Assert.Equal("/Home/Index3", other.RedirectOf(other.Get("Home/viewCart")));
-            Assert.Equal("/Home/Index3", new Visitor().RedirectOf(new Visitor().Get("Home/viewCart")));
+            var visitor = new Visitor();
+            Assert.Equal("/Home/Index3", visitor.RedirectOf(visitor.Get("Home/viewCart")));
         }
 
         [Fact]
