@@ -175,8 +175,7 @@ namespace projEAD.Controllers
 
         public JsonResult search(String nvlName)
         {
-            List<Dress> line = idr.GetAllData(nvlName);
-            return Json(line, JsonRequestBehavior.AllowGet);
+            return Json(idr.GetAllData(nvlName), JsonRequestBehavior.AllowGet);
            
         }
 

@@ -8,10 +8,7 @@ namespace projEAD.Models
         public AdminPanel adminSignin(String un, String pas)
         {
             Database1Entities3 d = new Database1Entities3();
-            AdminPanel a;
-            a = d.AdminPanels.FirstOrDefault(x => x.UserName == un && x.Password == pas);
-
-            return a;
+            return d.AdminPanels.FirstOrDefault(x => x.UserName == un && x.Password == pas);
         }
     }
 }

@@ -10,23 +10,17 @@ namespace projEAD.Models
         public List<Dress> getAllDress()
         {
             Database1Entities3 d = new Database1Entities3();
-            List<Dress> k = new List<Dress>();
-            k = (from b in d.Dresses
-                 select b).ToList();
-            return k;
+            return (from b in d.Dresses
+                    select b).ToList();
 
         }
 
         public List<Dress> getCategoryDress(String s)
         {
             Database1Entities3 d = new Database1Entities3();
-            List<Dress> k = new List<Dress>();
-
-            k = ((from y in d.Dresses
-                  where y.Category.Equals(s)
-                  select y).ToList());
-
-            return k;
+            return (from y in d.Dresses
+                    where y.Category.Equals(s)
+                    select y).ToList();
         }
 
         public List<Dress> GetAllData(string nvl)
@@ -34,15 +28,13 @@ namespace projEAD.Models
             Database1Entities3 d = new Database1Entities3();
             if (nvl != null)
             {
-                List<Dress> k = (from x in d.Dresses
-                                 where x.DesignerName.Equals(nvl)
-                                 select x).ToList();
-                return k;
+                return (from x in d.Dresses
+                        where x.DesignerName.Equals(nvl)
+                        select x).ToList();
             }
             else
             {
-                List<Dress> k = new List<Dress>();
-                return k;
+                return new List<Dress>();
             }
 
         }

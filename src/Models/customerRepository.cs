@@ -15,12 +15,9 @@ namespace projEAD.Models
         public List<Customer> custSignin(String un, String pas)
         {
             Database1Entities3 d = new Database1Entities3();
-            List<Customer> x = null;
-            x = (from y in d.Customers
-                 where (y.UserName == un) && (y.Password == pas)
-                 select y).ToList();
-
-            return x;
+            return (from y in d.Customers
+                    where (y.UserName == un) && (y.Password == pas)
+                    select y).ToList();
         }
     }
 }
